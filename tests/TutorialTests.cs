@@ -17,7 +17,7 @@ public class TutorialTests
 		string[] lineas = salida.ToString().Split('\n').Select(linea => linea.Length > 10 ? linea.Substring(10).TrimEnd() : "").ToArray();
 		string[] esperadas = {
 			"scene Vinetas loaded", "TextoLoading: \"Loading...\" (size 90)", "scene Fase0 loaded", "time runs x3",
-			"BocadilloTexto: \"This is POC.\" (size 60)", "press BotonBocadillo", "Enemigo2: shown", "Enemigo: shown",
+			"BocadilloTexto: \"This is POC.\" (size 60)", "press BotonBocadillo", "BotonBocadillo: off screen", "Enemigo2: shown", "Enemigo: shown",
 			"EnemigoAlto: shown", "EnemigoAlto2: shown", "BocadilloTexto: \"5\" (size 150)", "BocadilloTexto: \"1\" (size 150)",
 			"BocadilloTexto: \"0\" (size 150)", "stops tutorial", "Estrella3: shown", "TextoCompleted: \"COMPLETED\" (size 14)",
 			"press Inicio", "scene Intro loaded", "N0: button boton3 \"0\"", "N1: button boton0 \"1\"", "N2: button blank \"\", not interactable" };
