@@ -47,8 +47,7 @@ public static class Program {
 				termina = true;
 			}
 		};
-		Action<string> dice = escribe;
-		Host.Say += dice;
+		Host.Say += escribe;
 		SceneManager.sceneLoaded += alCargar;
 		try {
 			SceneManager.LoadScene("Vinetas");
@@ -83,7 +82,7 @@ public static class Program {
 				Mira(estados, escribe);
 			}
 		} finally {
-			Host.Say -= dice;
+			Host.Say -= escribe;
 			SceneManager.sceneLoaded -= alCargar;
 			Input.touches = new Touch[0];
 		}
