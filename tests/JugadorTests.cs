@@ -53,19 +53,19 @@ public class JugadorTests
 		ControlJugador jugador = Nivel();
 		Rigidbody2D cuerpo = jugador.GetComponent<Rigidbody2D>();
 		Juego.Corre(0.5f);
-		jugador.sinSalto(true);
-		Juego.Toca();
-		Assert.NotEqual(8, cuerpo.velocity.y);
-		jugador.sinSalto(false);
-		Juego.Toca();
-		Assert.Equal(8, cuerpo.velocity.y);
+		// Bloqueado no salta; desbloqueado, el toque salta (la velocidad de salto es 8).
+		void Bloqueo(System.Action<bool> bloquea)
+		{
+			bloquea(true);
+			Juego.Toca();
+			Assert.NotEqual(8, cuerpo.velocity.y);
+			bloquea(false);
+			Juego.Toca();
+			Assert.Equal(8, cuerpo.velocity.y);
+		}
+		Bloqueo(jugador.sinSalto);
 		Juego.Corre(0.3f);
-		jugador.sinDobleSalto(true);
-		Juego.Toca();
-		Assert.NotEqual(8, cuerpo.velocity.y);
-		jugador.sinDobleSalto(false);
-		Juego.Toca();
-		Assert.Equal(8, cuerpo.velocity.y);
+		Bloqueo(jugador.sinDobleSalto);
 		Juego.Corre(0.3f);
 		Juego.Toca();
 		Assert.NotEqual(8, cuerpo.velocity.y);
