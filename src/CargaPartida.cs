@@ -40,6 +40,7 @@ void Start () {
       Variables.sonido  = mySaveGame.volumenEfectos ;
       Variables. musica = mySaveGame.volumenMusica;
       Variables.idioma = mySaveGame.idioma;
+    }
       for(int i = 0; i < 15; i++){
           if(mySaveGame.estrellasNivel[i].Equals("0")){
             if(mySaveGame.nivel.Equals(i.ToString()) && i < 5){
@@ -63,7 +64,6 @@ void Start () {
             botones[i].GetComponentInChildren<Text>().text = i.ToString();
           }
       }
-    }
 }
 
 // Update is called once per frame

@@ -17,6 +17,12 @@ public class PartidaTests
 		Assert.Equal(1, partida.volumenEfectos);
 		Assert.Equal(0, partida.idioma);
 		Assert.Equal(new string('0', 15), string.Concat(partida.estrellasNivel));
+		for (int i = 0; i < 15; i++)
+		{
+			Assert.Equal(i == 0 ? "boton0" : null, Juego.Busca<Image>("N" + i).sprite?.name);
+			Assert.Equal(i == 0, Juego.Busca<Button>("N" + i).interactable);
+			Assert.Equal(i == 0 ? "0" : "", Juego.Busca<Text>("N" + i).text);
+		}
 	}
 
 	[Fact]
