@@ -12,11 +12,11 @@ public class Fase0 : MonoBehaviour {
 	int fuente = 30;
 
 	Text texto;
-	GameObject obj;
+	GameObject cajaTexto;
 	
     GameObject jugador;
-    GEAnim obj2;
-	GEAnim obj3;
+    GEAnim botonBocadillo;
+	GEAnim bocadilloMostrado;
 	bool pulsando;
 	
 	float TouchTime;
@@ -134,7 +134,7 @@ public class Fase0 : MonoBehaviour {
                 {
                     numeroPicados++;
                     enRecuento = false;
-                    obj.GetComponent<Text>().text = (picadosMinimos - numeroPicados).ToString();
+                    cajaTexto.GetComponent<Text>().text = (picadosMinimos - numeroPicados).ToString();
                     if ((picadosMinimos - numeroPicados) == 0)
                     {
                         Cjugador.paraPersonaje();
@@ -146,8 +146,8 @@ public class Fase0 : MonoBehaviour {
 	}
 
     public void muestraBocadillo(int Nbocadillo, GEAnim boton, GEAnim bocadillo){
-        obj2 = boton;
-        obj3 = bocadillo;
+        botonBocadillo = boton;
+        bocadilloMostrado = bocadillo;
         paso = Nbocadillo;
 		if(Nbocadillo==1){
 			textoBocadillo = Variables.textoTutorial1[Variables.idioma];
@@ -236,29 +236,29 @@ public class Fase0 : MonoBehaviour {
 	
 	IEnumerator EscribeTexto(int Nbocadillo) {
     yield return new WaitForSeconds(0.25f); 
-	obj = GameObject.FindGameObjectWithTag("BocadilloTexto");
-	obj.GetComponent<Text>().fontSize = fuente;
+	cajaTexto = GameObject.FindGameObjectWithTag("BocadilloTexto");
+	cajaTexto.GetComponent<Text>().fontSize = fuente;
     for(int i = 0; i < textoBocadillo.Length + 1; i++) {
-        obj.GetComponent<Text>().text = textoBocadillo.Substring(0, i);
+        cajaTexto.GetComponent<Text>().text = textoBocadillo.Substring(0, i);
 		yield return new WaitForSeconds(pulsaciones);
     }
 	if(Nbocadillo==1){
 			yield return new WaitForSeconds(1.0f);
-			obj3.MoveOut(eGUIMove.SelfAndChildren);
+			bocadilloMostrado.MoveOut(eGUIMove.SelfAndChildren);
 			bocadilleitors.siguienteBocadillo();
 	}else if(Nbocadillo==2){
 		yield return new WaitForSeconds(2f);
 		anim.SetBool("Girate", true);
 		yield return new WaitForSeconds(3f);
-		obj3.MoveOut(eGUIMove.SelfAndChildren);
+		bocadilloMostrado.MoveOut(eGUIMove.SelfAndChildren);
 		bocadilleitors.siguienteBocadillo();
 	}else if(Nbocadillo==6){
 		yield return new WaitForSeconds(1f);
-		obj3.MoveOut(eGUIMove.SelfAndChildren);
+		bocadilloMostrado.MoveOut(eGUIMove.SelfAndChildren);
 		bocadilleitors.siguienteBocadillo();
 	}else if(Nbocadillo==8){
 		yield return new WaitForSeconds(0.7f);
-		obj3.MoveOut(eGUIMove.Self);
+		bocadilloMostrado.MoveOut(eGUIMove.Self);
 		Cjugador.sinSalto(false);
 		yield return new WaitForSeconds(0.5f);
         foreach (GameObject enemigo in enemigos)
@@ -268,7 +268,7 @@ public class Fase0 : MonoBehaviour {
         }
     }else if(Nbocadillo==9){
 		yield return new WaitForSeconds(0.7f);
-		obj3.MoveOut(eGUIMove.Self);
+		bocadilloMostrado.MoveOut(eGUIMove.Self);
         foreach (GameObject enemigo in enemigos)
         {
             enemigo.SetActive(false);
@@ -284,7 +284,7 @@ public class Fase0 : MonoBehaviour {
     else if (Nbocadillo == 10)
     {
         yield return new WaitForSeconds(1f);
-        obj3.MoveOut(eGUIMove.Self);
+        bocadilloMostrado.MoveOut(eGUIMove.Self);
         Cjugador.iniciaPersonaje();
         foreach (GameObject enemigo in pinchos)
         {
@@ -301,7 +301,7 @@ public class Fase0 : MonoBehaviour {
     else if (Nbocadillo == 11)
     {
         yield return new WaitForSeconds(1f);
-        obj3.MoveOut(eGUIMove.Self);
+        bocadilloMostrado.MoveOut(eGUIMove.Self);
         foreach (GameObject enemigo in altos)
         {
             enemigo.SetActive(false);
@@ -316,7 +316,7 @@ public class Fase0 : MonoBehaviour {
     }
     else if (Nbocadillo == 12)
     {
-        obj2.MoveIn(eGUIMove.Self);
+        botonBocadillo.MoveIn(eGUIMove.Self);
         foreach (GameObject enemigo in altos2)
         {
             enemigo.SetActive(false);
@@ -329,12 +329,12 @@ public class Fase0 : MonoBehaviour {
 		
 	}
 	else if(Nbocadillo==14){
-		obj2.MoveIn(eGUIMove.Self);
+		botonBocadillo.MoveIn(eGUIMove.Self);
 	}
 	else if(Nbocadillo==7){
 	}else{
 		
-		obj2.MoveIn(eGUIMove.Self);
+		botonBocadillo.MoveIn(eGUIMove.Self);
         
 	}
 }
