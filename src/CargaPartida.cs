@@ -19,7 +19,7 @@ void Start () {
     botones = new GameObject[15];
     tags = new string[]{"N0","N1", "N2", "N3", "N4" ,"N5" ,"N6" ,"N7" ,"N8" ,"N9" ,"N10" ,"N11" ,"N12" ,"N13" ,"N14"};
     for(int i=0;i<15 ;i++){
-      botones[i] = GameObject.FindWithTag(tags[i]) as GameObject;
+      botones[i] = GameObject.FindWithTag(tags[i]);
     }
     mySaveGame = SaveGameSystem.LoadGame ("poc");
     if(mySaveGame == null) {
