@@ -236,9 +236,9 @@ public class TriggerInicio : MonoBehaviour {
 			
 			if(AntiGravedades != null)
 			{
-				foreach(GameObject enemigo in AntiGravedades)
+				foreach(GameObject antiGravedad in AntiGravedades)
 				{
-					gravedad = enemigo.GetComponent<CambiaGravedad>();
+					gravedad = antiGravedad.GetComponent<CambiaGravedad>();
 					gravedad.Reset();
 				}
 			}
